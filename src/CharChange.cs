@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CharChange : MonoBehaviour {
+	public int selectedCharacter;
+	public string characterName;
+	public CharChange() {
+		selectedCharacter = 1;
+	}
+	public override void Update() {
+		if (Input.GetKeyDown(KeyCode.P)) {
+			if (selectedCharacter < 4) {
+				selectedCharacter++;
+			}
+			else {
+				selectedCharacter = 1;
+			}
+			{
+				int i = 1;
+				for (; i < 5; ++i) {
+					{
+						if (i != selectedCharacter) {
+							characterName = "C" + i;
+							GameObject.Find(characterName).renderer.enabled = false;
+						}
+						else {
+							characterName = "C" + selectedCharacter;
+							GameObject.Find(characterName).renderer.enabled = true;
+						}
+					}
+				}
+			}
+		}
+	}
+	public override void Main() {
+	}
+}

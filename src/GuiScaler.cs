@@ -1,0 +1,6 @@
+using UnityEngine;
+/// <summary>
+/// Empty component that adds no behaviour when attached.
+/// </summary>
+public class GuiScaler : MonoBehaviour {
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class cambioInicio : MonoBehaviour {
+	public int tiempo;
+	public string myLevel;
+	public cambioInicio() {
+		tiempo = 3;
+	}
+	public override IEnumerator Start() {
+		Application.runInBackground = true;
+		yield return new WaitForSeconds(tiempo);
+		Application.LoadLevel(myLevel);
+	}
+	public override void Main() {
+	}
+}

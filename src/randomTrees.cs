@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class randomTrees : MonoBehaviour
+{
+	public GameObject prefab;
+
+	public int gridX;
+
+	public int gridY;
+
+	public float spacing;
+
+	public randomTrees()
+	{
+		gridX = 5;
+		gridY = 5;
+		spacing = 2f;
+	}
+
+	public virtual void Start()
+	{
+		for (int i = 0; i < gridY; i++)
+		{
+			for (int j = 0; j < gridX; j++)
+			{
+				// Places gridX*gridY trees (25 by default) at random whole x and z from 5 to 14;
+				// positions may repeat.
+				Vector3 position = new Vector3((float)UnityEngine.Random.Range(5, 15), 0.5f, (float)UnityEngine.Random.Range(5, 15));
+				UnityEngine.Object.Instantiate(prefab, position, Quaternion.identity);
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
