@@ -10,11 +10,11 @@ public class AgrandarBoton : MonoBehaviour {
 	public AudioSource sonidoBoton;
 	public AgrandarBoton() {
 	}
-	public override void Start() {
+	public virtual void Start() {
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void OnMouseEnter() {
+	public virtual void OnMouseEnter() {
 		sonidoBoton.Play();
 		Vector3 escala = transform.localScale;
 		escala.x = escalaGrande;
@@ -26,7 +26,7 @@ public class AgrandarBoton : MonoBehaviour {
 		escala.z = escalaGrande;
 		transform.localScale = escala;
 	}
-	public override void OnMouseExit() {
+	public virtual void OnMouseExit() {
 		Vector3 escala = transform.localScale;
 		escala.x = escalaNormal;
 		transform.localScale = escala;
@@ -37,6 +37,6 @@ public class AgrandarBoton : MonoBehaviour {
 		escala.z = escalaNormal;
 		transform.localScale = escala;
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

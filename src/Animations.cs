@@ -5,7 +5,7 @@ public class Animations : MonoBehaviour {
 	public int characters;
 	public Animations() {
 	}
-	public override void Update() {
+	public virtual void Update() {
 		animation.wrapMode = WrapMode.Loop;
 		if (characters == 1) {
 			animation.Play("corre");
@@ -14,6 +14,6 @@ public class Animations : MonoBehaviour {
 			animation.Play("Kramp_Camina");
 		}
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

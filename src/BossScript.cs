@@ -18,7 +18,7 @@ public class BossScript : MonoBehaviour {
 	static BossScript() {
 		
 	}
-	public override IEnumerator OnTriggerEnter(Collider other) {
+	public virtual IEnumerator OnTriggerEnter(Collider other) {
 		if (other.CompareTag("bullet")) {
 			Destroy(other.gameObject);
 			timesHit++;
@@ -38,6 +38,6 @@ public class BossScript : MonoBehaviour {
 			}
 		}
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

@@ -19,7 +19,7 @@ public class CalcularPuntos : MonoBehaviour {
 	public CalcularPuntos() {
 		factorJuego = 100;
 	}
-	public override void Awake() {
+	public virtual void Awake() {
 		puntosFinales = PropiedadesJuego.Puntos;
 		fichasFinales = PropiedadesJuego.Aciertos;
 		monedasFinales = 0;
@@ -39,22 +39,22 @@ public class CalcularPuntos : MonoBehaviour {
 			estrellasFinales++;
 		}
 	}
-	public override void ponerPuntajeMaximo() {
+	public virtual void ponerPuntajeMaximo() {
 		if (PropiedadesJuego.PuntajeMaximo < puntosFinales) {
 			PropiedadesJuego.PuntajeMaximo = puntosFinales;
 			delayAnimacion = (DelayAnimacion)(nuevoRecord.GetComponent("DelayAnimacion"));
 			delayAnimacion.reproducir = true;
 		}
 	}
-	public override void Start() {
+	public virtual void Start() {
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void OnGUI() {
+	public virtual void OnGUI() {
 		puntosGUI.text = puntosFinales + string.Empty;
 		fichasGUI.text = fichasFinales + string.Empty;
 		monedasGUI.text = PropiedadesJuego.PuntajeMaximo + string.Empty;
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

@@ -7,7 +7,7 @@ public class CharChange : MonoBehaviour {
 	public CharChange() {
 		selectedCharacter = 1;
 	}
-	public override void Update() {
+	public virtual void Update() {
 		if (Input.GetKeyDown(KeyCode.P)) {
 			if (selectedCharacter < 4) {
 				selectedCharacter++;
@@ -32,6 +32,6 @@ public class CharChange : MonoBehaviour {
 			}
 		}
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

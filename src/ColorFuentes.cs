@@ -4,11 +4,11 @@ using UnityEngine;
 public class ColorFuentes : MonoBehaviour {
 	public ColorFuentes() {
 	}
-	public override void Start() {
+	public virtual void Start() {
 		guiText.material.color = new Color(0, 0.212f, 0.267f, 1);
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

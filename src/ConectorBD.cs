@@ -27,7 +27,7 @@ public class ConectorBD : MonoBehaviour {
 		url = "http://scores.example/public/admin/juego/php/juego_monedas_puntos.php";
 		url2 = "http://scores.example//public/admin/juego/php/maximo_puntaje_jugador.php";
 	}
-	public override void Start() {
+	public virtual void Start() {
 		Application.ExternalCall("getID");
 		calcularPuntos = ((CalcularPuntos)(contadorDePuntos.GetComponent("CalcularPuntos")));
 		puntosFinales = calcularPuntos.puntosFinales + string.Empty;
@@ -40,9 +40,9 @@ public class ConectorBD : MonoBehaviour {
 		StartCoroutine_Auto(llamarEnviarPuntaje());
 		print(juegoID);
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override IEnumerator llamarEnviarPuntaje() {
+	public virtual IEnumerator llamarEnviarPuntaje() {
 		if (usuario == string.Empty) {
 			yield return new WaitForSeconds(2f);
 			StartCoroutine_Auto(obtenerMaximoPuntaje());
@@ -55,16 +55,16 @@ public class ConectorBD : MonoBehaviour {
 			StartCoroutine_Auto(enviarPuntaje());
 		}
 	}
-	public override void setUsuario(string usuario) {
+	public virtual void setUsuario(string usuario) {
 		print("usuario" + usuario);
 		this.usuario = usuario;
 	}
-	public override void setMaximoPuntaje(string maximo) {
+	public virtual void setMaximoPuntaje(string maximo) {
 		print("maximo" + maximo);
 		maximoPuntaje = maximo;
 		PropiedadesJuego.PuntajeMaximo = UnityScript.Lang.UnityBuiltins.parseInt(maximoPuntaje);
 	}
-	public override IEnumerator obtenerMaximoPuntaje() {
+	public virtual IEnumerator obtenerMaximoPuntaje() {
 		WWW www = null;
 		WWWForm form = new WWWForm();
 		if (usuario == string.Empty) {
@@ -87,7 +87,7 @@ public class ConectorBD : MonoBehaviour {
 			Debug.Log("WWW Error: " + www.error);
 		}
 	}
-	public override IEnumerator enviarPuntaje() {
+	public virtual IEnumerator enviarPuntaje() {
 		WWW www = null;
 		WWWForm form = new WWWForm();
 		if (usuario == string.Empty) {
@@ -112,6 +112,6 @@ public class ConectorBD : MonoBehaviour {
 			Debug.Log("WWW Error: " + www.error);
 		}
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

@@ -22,7 +22,7 @@ public class ConectorBDSimple : MonoBehaviour {
 	static ConectorBDSimple() {
 		url = "http://scores.example/public/admin/juego/php/juego_monedas_puntos.php";
 	}
-	public override void Start() {
+	public virtual void Start() {
 		Application.ExternalCall("getID");
 		aciertos = PropiedadesJuego.Aciertos + string.Empty;
 		puntos = PropiedadesJuego.Puntos + string.Empty;
@@ -35,9 +35,9 @@ public class ConectorBDSimple : MonoBehaviour {
 			StartCoroutine_Auto(llamarEnviarPuntaje());
 		}
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override IEnumerator llamarEnviarPuntaje() {
+	public virtual IEnumerator llamarEnviarPuntaje() {
 		if (usuario == string.Empty) {
 			yield return new WaitForSeconds(2f);
 			StartCoroutine_Auto(enviarPuntaje());
@@ -47,7 +47,7 @@ public class ConectorBDSimple : MonoBehaviour {
 			StartCoroutine_Auto(enviarPuntaje());
 		}
 	}
-	public override void setUsuario(string usuario) {
+	public virtual void setUsuario(string usuario) {
 		print("usuario" + usuario);
 		if (usuario == string.Empty) {
 			this.usuario = PropiedadesJuego.Usuario;
@@ -57,7 +57,7 @@ public class ConectorBDSimple : MonoBehaviour {
 			PropiedadesJuego.Usuario = usuario;
 		}
 	}
-	public override IEnumerator enviarPuntaje() {
+	public virtual IEnumerator enviarPuntaje() {
 		WWW www = null;
 		WWWForm form = new WWWForm();
 		if (usuario == string.Empty) {
@@ -82,6 +82,6 @@ public class ConectorBDSimple : MonoBehaviour {
 			Debug.Log("WWW Error: " + www.error);
 		}
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

@@ -20,50 +20,50 @@ public class ConectorDB : MonoBehaviour {
 	public ConectorDB() {
 		usuario = string.Empty;
 	}
-	public override void Start() {
+	public virtual void Start() {
 		callGetId();
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void callGetId() {
+	public virtual void callGetId() {
 		Application.ExternalCall("getID","ConectorBD");
 		StartCoroutine_Auto(callValoresVariables());
 	}
-	public override IEnumerator callValoresVariables() {
+	public virtual IEnumerator callValoresVariables() {
 		aciertosFinales = GW.porcentajeNivel + string.Empty;
 		puntosFinales = EnemyScript.score + string.Empty;
 		nivelPuntaje = ControlNivel.cc;
 		yield return new WaitForSeconds(1f);
 		StartCoroutine_Auto(llamarEnviarPuntaje());
 	}
-	public override IEnumerator SetPausa() {
+	public virtual IEnumerator SetPausa() {
 		yield return new WaitForSeconds(1f);
 		Debug.Log("pausa");
 	}
-	public override void SetId(string id) {
+	public virtual void SetId(string id) {
 		Debug.Log ("SetId"+id);
 		ConectorDB.id = id;
 	}
-	public override void SetSave() {
+	public virtual void SetSave() {
 		Application.ExternalCall("SaveInfo",usuario,aciertosFinales);
 	}
-	public override void SceneChanged() {
+	public virtual void SceneChanged() {
 		Application.ExternalCall("SceneChanged",usuario,nivelPuntaje,0);
 	}
-	public override void GameEnded() {
+	public virtual void GameEnded() {
 		var juegoId = 35;
 		Application.ExternalCall("GameEnded",usuario,juegoId,puntosFinales,nivelPuntaje,1);
 	}
-	public override void callApi() {
+	public virtual void callApi() {
 		SetSave();
 		SceneChanged();
 		GameEnded();
 	}
-	public override void setUsuario(string usuario) {
+	public virtual void setUsuario(string usuario) {
 		print("usuario" + usuario);
 		this.usuario = usuario;
 	}
-	public override IEnumerator llamarEnviarPuntaje() {
+	public virtual IEnumerator llamarEnviarPuntaje() {
 		if (usuario == string.Empty) {
 			usuario = id;
 			yield return new WaitForSeconds(1f);
@@ -76,6 +76,6 @@ public class ConectorDB : MonoBehaviour {
 			paso2 = 333;
 		}
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

@@ -15,16 +15,16 @@ public class DelayAnimacion : MonoBehaviour {
 	public bool reproducir;
 	public DelayAnimacion() {
 	}
-	public override IEnumerator Start() {
+	public virtual IEnumerator Start() {
 		yield return new WaitForSeconds(segundosDelay * estrella);
 		if(reproducir) {
 			animation.Play();
 			audioEstrella.Play();
 		}
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void reproducirEstrellitas() {
+	public virtual void reproducirEstrellitas() {
 		estrellita1.animation.Play();
 		estrellita2.animation.Play();
 		estrellita3.animation.Play();
@@ -32,6 +32,6 @@ public class DelayAnimacion : MonoBehaviour {
 		estrellita5.animation.Play();
 		estrellita6.animation.Play();
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

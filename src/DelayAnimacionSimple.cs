@@ -6,12 +6,12 @@ public class DelayAnimacionSimple : MonoBehaviour {
 	public float tiempo;
 	public DelayAnimacionSimple() {
 	}
-	public override IEnumerator Start() {
+	public virtual IEnumerator Start() {
 		yield return new WaitForSeconds(tiempo);
 		animation.Play();
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

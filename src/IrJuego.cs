@@ -4,13 +4,13 @@ using UnityEngine;
 public class IrJuego : MonoBehaviour {
 	public IrJuego() {
 	}
-	public override void Start() {
+	public virtual void Start() {
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void OnMouseDown() {
+	public virtual void OnMouseDown() {
 		Application.LoadLevel("Nivel1");
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

@@ -6,11 +6,11 @@ public class Movie : MonoBehaviour {
 	public bool loop;
 	public Movie() {
 	}
-	public override void Start() {
+	public virtual void Start() {
 		renderer.material.mainTexture = movTexture;
 		movTexture.loop = true;
 		movTexture.Play();
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

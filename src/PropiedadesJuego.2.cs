@@ -4,7 +4,7 @@ using UnityEngine;
 /// Static fields keep their values across scene loads, and nothing here resets them, so they
 /// persist for the whole session.
 /// </summary>
-public static class PropiedadesJuego {
+public partial class PropiedadesJuego {
     // Cabeceras
     public static bool Encabezado1 = false;
     public static bool Encabezado2 = false;
@@ -14,10 +14,8 @@ public static class PropiedadesJuego {
     public static bool Guadalupe = false;
 	
 	// Personaje
-	public static int Nivel = 0;
 	
 	// Juego
-    public static int Aciertos = 0;
     public static int Errores = 0;
 
     // Trampa

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class PropiedadesJuego : MonoBehaviour {
+public partial class PropiedadesJuego : MonoBehaviour {
 	[System.NonSerialized]
 	public static int Puntos;
 	[System.NonSerialized]
@@ -22,13 +22,13 @@ public class PropiedadesJuego : MonoBehaviour {
 	public static string Usuario = string.Empty;
 	public PropiedadesJuego() {
 	}
-	public override void Awake() {
+	public virtual void Awake() {
 		DontDestroyOnLoad(this);
 	}
-	public override void Start() {
+	public virtual void Start() {
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

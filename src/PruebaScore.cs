@@ -4,10 +4,10 @@ using UnityEngine;
 public class PruebaScore : MonoBehaviour {
 	public PruebaScore() {
 	}
-	public override void Start() {
+	public virtual void Start() {
 	}
-	public override void Update() {
+	public virtual void Update() {
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

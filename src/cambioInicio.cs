@@ -8,11 +8,11 @@ public class cambioInicio : MonoBehaviour {
 	public cambioInicio() {
 		tiempo = 3;
 	}
-	public override IEnumerator Start() {
+	public virtual IEnumerator Start() {
 		Application.runInBackground = true;
 		yield return new WaitForSeconds(tiempo);
 		Application.LoadLevel(myLevel);
 	}
-	public override void Main() {
+	public virtual void Main() {
 	}
 }

@@ -1,0 +1,30 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts on an empty engine, with the game's statics that the jobs count cleared.</summary>
+public abstract class Scene
+{
+	protected Scene()
+	{
+		Host.Reset();
+		EnemyScript.score = EnemyScript.enemyCount = 0;
+		EnemyScript1.score = 0;
+		coins.cubeScore = 0;
+		healthControl.health = 5;
+		GW.aciertos = GW.errores = GW.medallaNivel = GW.medalla = GW.porcentajeNivel = 0;
+		PropiedadesJuego.Puntos = PropiedadesJuego.PuntajeMaximo = 0;
+		PropiedadesJuego.Usuario = string.Empty;
+	}
+
+	/// <summary>An object of the scene with a component whose fields are set before its Awake.</summary>
+	protected static T Make<T>(string name, Action<T> set = null, string tag = "Untagged") where T : Component, new() =>
+		Host.Add(new GameObject(name) { tag = tag }, set);
+
+	protected static Collider Tagged(string tag) => Make<Collider>(tag, tag: tag);
+
+	protected static bool Played(Component by, object what = null) => Host.Played.Any(p => p.by == by && (what == null || Equals(p.what, what)));
+}
