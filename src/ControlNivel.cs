@@ -7,10 +7,11 @@ public class ControlNivel : MonoBehaviour
 	[NonSerialized]
 	public static int cc;
 	/// <summary>
-	/// Copies the inspector level into both statics every frame.
+	/// Copies the inspector level, and the points of EnemyScript.score, into the statics every frame.
 	/// </summary>
 	void Update () {
 		cc = level;
 		PropiedadesJuego.Nivel = level;
+		PropiedadesJuego.Puntos = (int)EnemyScript.score;
 	}
 }

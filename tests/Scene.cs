@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -27,4 +29,24 @@ public abstract class Scene
 	protected static Collider Tagged(string tag) => Make<Collider>(tag, tag: tag);
 
 	protected static bool Played(Component by, object what = null) => Host.Played.Any(p => p.by == by && (what == null || Equals(p.what, what)));
+
+	/// <summary>A free port on this machine, for the score server's stand-in.</summary>
+	protected static int FreePort()
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		listener.Stop();
+		return port;
+	}
+
+	/// <summary>The score server's stand-in, with the scripts' urls pointed at it.</summary>
+	protected static ScoreServer Serve()
+	{
+		var server = new ScoreServer(FreePort());
+		ConectorBD.url = ConectorBDSimple.url = server.Url + "public/admin/juego/php/juego_monedas_puntos.php";
+		ConectorBD.url2 = server.Url + "/public/admin/juego/php/maximo_puntaje_jugador.php";
+		DespliegaPuntaje.highscoreUrl = server.Url + "unity/getScoreJuego03.php";
+		return server;
+	}
 }
