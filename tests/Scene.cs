@@ -30,6 +30,23 @@ public abstract class Scene
 
 	protected static bool Played(Component by, object what = null) => Host.Played.Any(p => p.by == by && (what == null || Equals(p.what, what)));
 
+	/// <summary>The results screen: CalcularPuntos with its three stars and its new-record sign
+	/// (estrella 4), each a DelayAnimacion of one second a star.</summary>
+	protected static CalcularPuntos Results()
+	{
+		GameObject Sign(int estrella)
+		{
+			var audio = Make<AudioSource>("Estrella" + estrella);
+			Host.Add<Animation>(audio.gameObject);
+			return Host.Add<DelayAnimacion>(audio.gameObject, d => { d.segundosDelay = 1; d.estrella = estrella; d.audioEstrella = audio; }).gameObject;
+		}
+		return Make<CalcularPuntos>("Puntos", c =>
+		{
+			(c.estrella1, c.estrella2, c.estrella3, c.nuevoRecord) = (Sign(1), Sign(2), Sign(3), Sign(4));
+			(c.puntosGUI, c.fichasGUI, c.monedasGUI) = (Make<GUIText>("p"), Make<GUIText>("f"), Make<GUIText>("m"));
+		});
+	}
+
 	/// <summary>A free port on this machine, for the score server's stand-in.</summary>
 	protected static int FreePort()
 	{

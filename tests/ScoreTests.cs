@@ -9,7 +9,7 @@ public class ScoreTests : Scene
 		server.Scores.Add(new NameValueCollection { { "varUsuarioID", user }, { "varJuegoID", game }, { "varPuntosTotales", points.ToString() } });
 
 	/// <summary>A level whose ControlNivel hands on the score, then the results screen with ConectorBD.</summary>
-	static (CalcularPuntos, GameObject record, GameObject conector) Results(int score)
+	static (CalcularPuntos, GameObject record, GameObject conector) Play(int score)
 	{
 		Application.LoadLevel("Nivel3");
 		Make<ControlNivel>("ControlNivel", c => c.level = 3);
@@ -17,17 +17,7 @@ public class ScoreTests : Scene
 		PropiedadesJuego.Aciertos = 2;
 		Host.Frame();
 		Application.LoadLevel("Resultados");
-		GameObject Sign(int estrella)
-		{
-			var audio = Make<AudioSource>("Sign" + estrella);
-			Host.Add<Animation>(audio.gameObject);
-			return Host.Add<DelayAnimacion>(audio.gameObject, d => { d.segundosDelay = 1; d.estrella = estrella; d.audioEstrella = audio; }).gameObject;
-		}
-		var calcular = Make<CalcularPuntos>("Puntos", c =>
-		{
-			(c.estrella1, c.estrella2, c.estrella3, c.nuevoRecord) = (Sign(1), Sign(2), Sign(3), Sign(4));
-			(c.puntosGUI, c.fichasGUI, c.monedasGUI) = (Make<GUIText>("p"), Make<GUIText>("f"), Make<GUIText>("m"));
-		});
+		var calcular = Results();
 		var conector = Make<ConectorBD>("ConectorBD", c => c.contadorDePuntos = calcular.gameObject).gameObject;
 		Host.Frame();
 		return (calcular, calcular.nuevoRecord, conector);
@@ -38,7 +28,7 @@ public class ScoreTests : Scene
 	{
 		using var server = Serve();
 		Store(server, "9", "20", 100);
-		var (calcular, record, conector) = Results(300);
+		var (calcular, record, conector) = Play(300);
 		Assert.Contains("getID()", Host.Calls);
 		conector.SendMessage("setUsuario", "9");
 		Host.Run(5f);
@@ -56,7 +46,7 @@ public class ScoreTests : Scene
 	{
 		using var server = Serve();
 		Store(server, "1", "20", 1000);
-		var (_, record, _) = Results(300);
+		var (_, record, _) = Play(300);
 		Host.Run(5f);
 
 		Assert.Equal(1000, PropiedadesJuego.PuntajeMaximo);
