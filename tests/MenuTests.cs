@@ -3,10 +3,10 @@ using Xunit;
 
 public class MenuTests : Scene
 {
-	/// <summary>Clicks at a GUI point on a component that outlives the loads, and returns the level loaded.</summary>
+	/// <summary>Clicks at a GUI point, from a level of no button's, and returns the level loaded.</summary>
 	static string ClickAt(float x, float y)
 	{
-		Application.LoadLevel("Inicio");
+		Application.LoadLevel("Menu");
 		Host.Click(x, y);
 		Host.Frame();
 		return Application.loadedLevelName;
@@ -15,17 +15,13 @@ public class MenuTests : Scene
 	[Fact]
 	public void MenuInicioAndInstruccionesLoadTheirLevelsOnAClick()
 	{
-		Host.Reset(800, 600);
 		Object.DontDestroyOnLoad(Make<MenuInicio>("Menu"));
-		Assert.Equal(("toma01", "Instrucciones", "Controles", "Inicio"), (ClickAt(400, 500), ClickAt(350, 560), ClickAt(200, 560), ClickAt(700, 100)));
+		Assert.Equal(("toma01", "Instrucciones", "Controles", "Menu"), (ClickAt(400, 500), ClickAt(350, 560), ClickAt(200, 560), ClickAt(700, 100)));
 
 		Object.Destroy(GameObject.Find("Menu"));
 		Object.DontDestroyOnLoad(Make<Instrucciones>("Instrucciones"));
 		Host.Frame();
-		Application.LoadLevel("Instrucciones");
-		Host.Click(200, 550);
-		Host.Frame();
-		Assert.Equal("Inicio", Application.loadedLevelName);
+		Assert.Equal("Inicio", ClickAt(200, 550));
 	}
 
 	[Fact]
@@ -96,10 +92,7 @@ public class MenuTests : Scene
 		Assert.Equal(string.Empty, Application.loadedLevelName);
 		Host.Run(0.2f);
 		Assert.Equal("Inicio", Application.loadedLevelName);
-		Application.LoadLevel("toma01");
-		Host.Click(600, 580);
-		Host.Frame();
-		Assert.Equal("Inicio", Application.loadedLevelName);
+		Assert.Equal("Inicio", ClickAt(600, 580));
 	}
 
 	[Fact]

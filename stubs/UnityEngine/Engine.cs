@@ -84,7 +84,6 @@ namespace UnityEngine
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		public string text = string.Empty;
 		public string error;
-		public bool isDone;
 
 		public WWW(string url, WWWForm form)
 		{
@@ -98,7 +97,6 @@ namespace UnityEngine
 			{
 				error = e.Message;
 			}
-			isDone = true;
 		}
 
 		public void Dispose() { }

@@ -27,7 +27,8 @@ namespace UnityEngine
 		/// <summary>Every AudioSource and Animation play: the clip, or the animation's name.</summary>
 		public static readonly List<(Component by, object what)> Played = new List<(Component, object)>();
 
-		public static void Reset(int screenWidth = 800, int screenHeight = 600)
+		/// <summary>An empty scene at time 0, on an 800 × 600 screen.</summary>
+		public static void Reset()
 		{
 			foreach (var list in new IList[] { scene, pending, routines, Drawn, Calls, Played, Application.levels }) list.Clear();
 			streamProgress.Clear();
@@ -37,8 +38,8 @@ namespace UnityEngine
 			Time.time = Time.deltaTime = 0f;
 			Application.loadedLevelName = string.Empty;
 			Application.loadedLevel = 0;
-			Screen.width = screenWidth;
-			Screen.height = screenHeight;
+			Screen.width = 800;
+			Screen.height = 600;
 			GUI.color = Color.white;
 			GUI.skin = new GUISkin();
 		}

@@ -49,8 +49,6 @@ namespace UnityEngine
 		internal bool inScene, keep;
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name) : this(name, true) { }
 
 		internal GameObject(string name, bool inScene)
@@ -98,10 +96,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 		public bool CompareTag(string tag) => gameObject.CompareTag(tag);
-		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-		public Component GetComponent(string type) => gameObject.GetComponent(type);
 
 		public Transform transform => gameObject.transform;
 		public Animation animation => gameObject.animation;
