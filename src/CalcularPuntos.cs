@@ -28,12 +28,12 @@ public class CalcularPuntos : MonoBehaviour {
 			delayAnimacion.reproducir = true;
 			estrellasFinales++;
 		}
-		if (fichasFinales >= 1) {
+		if (fichasFinales >= 2) {
 			delayAnimacion = (DelayAnimacion)(estrella2.GetComponent("DelayAnimacion"));
 			delayAnimacion.reproducir = true;
 			estrellasFinales++;
 		}
-		if (fichasFinales >= 1) {
+		if (fichasFinales >= 3) {
 			delayAnimacion = (DelayAnimacion)(estrella3.GetComponent("DelayAnimacion"));
 			delayAnimacion.reproducir = true;
 			estrellasFinales++;

@@ -4,18 +4,19 @@ using Xunit;
 public class ResultsTests : Scene
 {
 	[Fact]
-	public void CalcularPuntosGivesTheStarsPlayedAfterTheirDelayAndShowsPointsHitsAndBestScore()
+	public void CalcularPuntosGivesAStarAHitUpToThreePlayedAfterTheirDelayAndShowsPointsHitsAndBestScore()
 	{
 		(PropiedadesJuego.Puntos, PropiedadesJuego.Aciertos, PropiedadesJuego.PuntajeMaximo) = (300, 2, 100);
 		var calcular = Results();
 		var stars = new[] { calcular.estrella1, calcular.estrella2, calcular.estrella3, calcular.nuevoRecord };
 		calcular.ponerPuntajeMaximo();
 		Host.Run(2.5f);
-		Assert.Equal(3, calcular.estrellasFinales);
+		Assert.Equal(2, calcular.estrellasFinales);
 		Assert.True(Played(stars[1].audio) && Played(stars[1].animation));
-		Assert.False(Played(stars[2].animation));
+		Assert.False(Played(stars[3].animation));
 		Host.Run(2f);
-		Assert.True(Played(stars[2].animation) && Played(stars[3].animation));
+		Assert.False(Played(stars[2].animation));
+		Assert.True(Played(stars[3].animation));
 		Assert.Equal(("300", "2", "300"), (calcular.puntosGUI.text, calcular.fichasGUI.text, calcular.monedasGUI.text));
 	}
 

@@ -37,7 +37,7 @@ public class ScoreTests : Scene
 		Assert.Equal("300", calcular.monedasGUI.text);
 		Assert.True(Played(record.animation));
 		var posted = server.Scores.Last();
-		Assert.Equal(new[] { "9", "300", "2", "3", "3", "20" },
+		Assert.Equal(new[] { "9", "300", "2", "2", "3", "20" },
 			new[] { "varUsuarioID", "varPuntosTotales", "varAciertosConseguidos", "varNumeroDeEstrellas", "varNivel", "varJuegoID" }.Select(k => posted[k]));
 	}
 
