@@ -10,7 +10,7 @@ public class Projectile : MonoBehaviour
 		ContactPoint contact = collision.contacts[0];		
 		Quaternion rotation = Quaternion.FromToRotation(Vector3.up,contact.normal);
 		GameObject go = (GameObject)Instantiate(explosion,contact.point,rotation);
-		audio.PlayOneShot(splash);
+		AudioSource.PlayClipAtPoint(splash, transform.position);
 		Destroy(gameObject);
 	}
 }

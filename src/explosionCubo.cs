@@ -15,7 +15,7 @@ public class explosionCubo : MonoBehaviour
 		// contact.
 		Quaternion rotation = Quaternion.FromToRotation(Vector3.up, contactPoint.normal);
 		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(dk, contactPoint.point, rotation);
-		audio.PlayOneShot(splash);
+		AudioSource.PlayClipAtPoint(splash, transform.position);
 		// Any collision destroys this object.
 		UnityEngine.Object.Destroy(this.gameObject);
 	}

@@ -8,6 +8,9 @@ public class ShootingTests : Scene
 
 	static void Near(Vector3 expected, Vector3 actual) => Assert.True(Vector3.Distance(expected, actual) < 1e-3f, $"{expected} != {actual}");
 
+	/// <summary>The clip was played by a source that lives on, so it is not cut off.</summary>
+	static bool StillPlaying(AudioClip clip) => Host.Played.Any(p => p.by && Equals(p.what, clip));
+
 	[Fact]
 	public void SpaceLaunchesOneProjectileForwardWithASound()
 	{
@@ -32,7 +35,7 @@ public class ShootingTests : Scene
 	[Fact]
 	public void AProjectileThatHitsLeavesItsExplosionTurnedToTheNormalAndGoes()
 	{
-		var splash = new AudioClip();
+		var splash = new AudioClip { length = 1 };
 		var projectile = Make<Projectile>("Projectile", p => { p.explosion = Host.Prefab("Explosion"); p.splash = splash; });
 		Host.Add<AudioSource>(projectile.gameObject);
 		projectile.gameObject.SendMessage("OnCollisionEnter", Hit(new Vector3(3, 0, 0), Vector3.right));
@@ -41,7 +44,7 @@ public class ShootingTests : Scene
 		var explosion = GameObject.Find("Explosion(Clone)").transform;
 		Near(new Vector3(3, 0, 0), explosion.position);
 		Near(Vector3.right, explosion.rotation * Vector3.up);
-		Assert.True(Played(projectile.audio, splash));
+		Assert.True(StillPlaying(splash));
 		Assert.False(projectile);
 	}
 
@@ -71,7 +74,8 @@ public class ShootingTests : Scene
 	[Fact]
 	public void ACubeHitExplodesAndBulletsThatEnterItGo()
 	{
-		var cube = Make<explosionCubo>("Cubo", c => c.dk = Host.Prefab("Dk"));
+		var splash = new AudioClip { length = 1 };
+		var cube = Make<explosionCubo>("Cubo", c => { c.dk = Host.Prefab("Dk"); c.splash = splash; });
 		Host.Add<AudioSource>(cube.gameObject);
 		var bullet = Tagged("bullet");
 		var other = Tagged("Player");
@@ -82,7 +86,7 @@ public class ShootingTests : Scene
 
 		Near(new Vector3(0, 1, 0), GameObject.Find("Dk(Clone)").transform.position);
 		Assert.False(bullet || cube);
-		Assert.True(other);
+		Assert.True(other && StillPlaying(splash));
 	}
 
 	[Fact]

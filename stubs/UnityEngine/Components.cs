@@ -41,13 +41,25 @@ namespace UnityEngine
 		public static void IgnoreCollision(Collider collider1, Collider collider2) { }
 	}
 
-	public class AudioClip : Object { }
+	public class AudioClip : Object
+	{
+		public float length;
+	}
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public void Play() => Host.Played.Add((this, clip));
 		public void PlayOneShot(AudioClip clip) => Host.Played.Add((this, clip));
+
+		/// <summary>Plays the clip from a new object at the position, which goes when the clip ends.</summary>
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+		{
+			var player = new GameObject("One shot audio");
+			player.transform.position = position;
+			Host.Add<AudioSource>(player, s => s.clip = clip).Play();
+			Destroy(player, clip.length);
+		}
 	}
 
 	public enum WrapMode { Default, Once, Loop }
