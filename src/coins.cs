@@ -21,23 +21,23 @@ public class coins : MonoBehaviour
 			EnemyScript.score += 15f;
 			cubeScore++;
 			UnityEngine.Object.Destroy(other.gameObject);
-		}
-		// Health bonuses come at 10, 30 and 50 coins (+1 each) and at 100 (+5).
-		if (cubeScore == 10)
-		{
-			healthControl.health++;
-		}
-		if (cubeScore == 30)
-		{
-			healthControl.health++;
-		}
-		if (cubeScore == 50)
-		{
-			healthControl.health++;
-		}
-		if (cubeScore == 100)
-		{
-			healthControl.health += 5;
+			// Health bonuses come at 10, 30 and 50 coins (+1 each) and at 100 (+5).
+			if (cubeScore == 10)
+			{
+				healthControl.health++;
+			}
+			if (cubeScore == 30)
+			{
+				healthControl.health++;
+			}
+			if (cubeScore == 50)
+			{
+				healthControl.health++;
+			}
+			if (cubeScore == 100)
+			{
+				healthControl.health += 5;
+			}
 		}
 	}
 

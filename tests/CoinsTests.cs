@@ -4,7 +4,7 @@ using Xunit;
 public class CoinsTests : Scene
 {
 	[Fact]
-	public void ACoinIsWorth15PointsAndOneInTheCountAndTheTenthGivesHealth()
+	public void ACoinIsWorth15PointsAndOneInTheCountAndOnlyTheTenthGivesHealth()
 	{
 		var player = Make<coins>("Player", tag: "Player");
 		Host.Add<AudioSource>(player.gameObject);
@@ -20,6 +20,8 @@ public class CoinsTests : Scene
 
 		player.gameObject.SendMessage("OnTriggerEnter", Tagged("coins"));
 		Assert.Equal((30f, 10f, 4), (EnemyScript.score, coins.cubeScore, healthControl.health));
+		player.gameObject.SendMessage("OnTriggerEnter", Tagged("Untagged"));
+		Assert.Equal(4, healthControl.health);
 	}
 
 	[Fact]
