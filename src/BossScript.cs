@@ -22,7 +22,7 @@ public class BossScript : MonoBehaviour {
 		if (other.CompareTag("bullet")) {
 			Destroy(other.gameObject);
 			timesHit++;
-			if(timesHit >= 1) {
+			if(timesHit <= 20) {
 				EnemyScript.score += 20;
 				audio.PlayOneShot(audio1);
 				animation.Play(animacion1, PlayMode.StopAll);

@@ -13,13 +13,14 @@ public class EnemyScript : MonoBehaviour
 	public int deadTime;
 
 	/// <summary>
-	/// Each bullet hit adds 100 plus one to enemyCount. For example, four hits give 400 + 10 + 10 +
-	/// 10 + 20 = 450 score and an enemyCount of 5.
+	/// Each of the first four bullet hits adds 100 plus one to enemyCount; later hits add nothing.
+	/// For example, four hits give 400 + 10 + 10 + 10 + 20 = 450 score and an enemyCount of 5.
 	/// </summary>
 	IEnumerator OnTriggerEnter(Collider other) {
 		if (other.CompareTag ("bullet")) {
 			Destroy (other.gameObject);
 			timesHit++;
+			if (timesHit > 4) yield break;
 			score+=100;
 			enemyCount+=1;
 			if (timesHit <= 1){
