@@ -32,7 +32,7 @@ public class ConectorDB : MonoBehaviour {
 	public virtual IEnumerator callValoresVariables() {
 		aciertosFinales = GW.porcentajeNivel + string.Empty;
 		puntosFinales = EnemyScript.score + string.Empty;
-		nivelPuntaje = ControlNivel.cc;
+		nivelPuntaje = ControlNivel.nivelActual;
 		yield return new WaitForSeconds(1f);
 		StartCoroutine_Auto(llamarEnviarPuntaje());
 	}

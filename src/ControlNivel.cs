@@ -5,12 +5,12 @@ public class ControlNivel : MonoBehaviour
 {
 	public int level;
 	[NonSerialized]
-	public static int cc;
+	public static int nivelActual;
 	/// <summary>
 	/// Copies the inspector level, and the points of EnemyScript.score, into the statics every frame.
 	/// </summary>
 	void Update () {
-		cc = level;
+		nivelActual = level;
 		PropiedadesJuego.Nivel = level;
 		PropiedadesJuego.Puntos = (int)EnemyScript.score;
 	}

@@ -49,10 +49,10 @@ public class buttonsContinuar : MonoBehaviour
 		if (!hold)
 		{
 			guiTexture.texture = downTexture;
-			Debug.Log("Nivel: " + ControlNivel.cc);
-			// ControlNivel.cc is the finished level: 1 to 4 load the next one, 5 loads
+			Debug.Log("Nivel: " + ControlNivel.nivelActual);
+			// ControlNivel.nivelActual is the finished level: 1 to 4 load the next one, 5 loads
 			// finalToma01, and any other value does nothing.
-			switch (ControlNivel.cc)
+			switch (ControlNivel.nivelActual)
 			{
 			case 1:
 				Application.LoadLevel("Nivel2");

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class tablaMedallas : MonoBehaviour {
-	public static int apuntaDor;
+	public static int apuntador;
 	public static int[] arreglo = new int[10];
 	/// <summary>
 	/// Wraps the ten-slot int array, so the table starts with ten entries.
@@ -14,12 +14,12 @@ public class tablaMedallas : MonoBehaviour {
 	public static void guardaTrofeo(int valorTrofeo) {
 		// Stores at the current position and then advances it, so trophies fill the slots in the
 		// order they are saved.
-		arregloTrofeos[apuntaDor] = valorTrofeo;
-		apuntaDor++;	
+		arregloTrofeos[apuntador] = valorTrofeo;
+		apuntador++;	
 	}
 
 	/// <summary>
-	/// Zeroes every slot but leaves apuntaDor where it is.
+	/// Zeroes every slot but leaves apuntador where it is.
 	/// </summary>
 	public void inicializaTrofeos () {
 		for (int i = 0; i < arregloTrofeos.length; i++) {

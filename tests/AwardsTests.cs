@@ -53,7 +53,7 @@ public class AwardsTests : Scene
 	[Fact]
 	public void TablaMedallasStoresTrophiesInOrderAndClearsThem()
 	{
-		tablaMedallas.apuntaDor = 0;
+		tablaMedallas.apuntador = 0;
 		tablaMedallas.guardaTrofeo(5);
 		tablaMedallas.guardaTrofeo(7);
 		Assert.Equal((5, 7, 10), ((int)tablaMedallas.arregloTrofeos[0], (int)tablaMedallas.arregloTrofeos[1], tablaMedallas.arregloTrofeos.length));

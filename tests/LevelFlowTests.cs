@@ -9,7 +9,7 @@ public class LevelFlowTests : Scene
 		Make<ControlNivel>("ControlNivel", c => c.level = 3);
 		var next = Make<NextLevel>("NextLevel", n => { n.lvl = "Nivel4"; n.timing = 2; }).gameObject;
 		Host.Frame();
-		Assert.Equal((3, 3), (ControlNivel.cc, PropiedadesJuego.Nivel));
+		Assert.Equal((3, 3), (ControlNivel.nivelActual, PropiedadesJuego.Nivel));
 
 		next.SendMessage("OnTriggerEnter", Tagged("Enemy"));
 		next.SendMessage("OnTriggerEnter", Tagged("Player"));
@@ -25,14 +25,14 @@ public class LevelFlowTests : Scene
 	[InlineData(9, "")]
 	public void ContinuarLoadsTheLevelAfterTheFinishedOneOnlyAfterTwoAndAHalfSeconds(int finished, string loaded)
 	{
-		ControlNivel.cc = 1;
+		ControlNivel.nivelActual = 1;
 		var button = Make<GUITexture>("btnContinuar").gameObject;
 		Host.Add<buttonsContinuar>(button);
 		Host.Run(2.4f);
 		button.SendMessage("OnMouseDown");
 		Assert.Equal(string.Empty, Application.loadedLevelName);
 
-		ControlNivel.cc = finished;
+		ControlNivel.nivelActual = finished;
 		Host.Run(0.2f);
 		button.SendMessage("OnMouseDown");
 		Assert.Equal(loaded, Application.loadedLevelName);
