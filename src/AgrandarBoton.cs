@@ -16,26 +16,10 @@ public class AgrandarBoton : MonoBehaviour {
 	}
 	public virtual void OnMouseEnter() {
 		sonidoBoton.Play();
-		Vector3 escala = transform.localScale;
-		escala.x = escalaGrande;
-		transform.localScale = escala;
-		escala = transform.localScale;
-		escala.y = escalaGrande;
-		transform.localScale = escala;
-		escala = transform.localScale;
-		escala.z = escalaGrande;
-		transform.localScale = escala;
+		transform.localScale = new Vector3(escalaGrande, escalaGrande, escalaGrande);
 	}
 	public virtual void OnMouseExit() {
-		Vector3 escala = transform.localScale;
-		escala.x = escalaNormal;
-		transform.localScale = escala;
-		escala = transform.localScale;
-		escala.y = escalaNormal;
-		transform.localScale = escala;
-		escala = transform.localScale;
-		escala.z = escalaNormal;
-		transform.localScale = escala;
+		transform.localScale = new Vector3(escalaNormal, escalaNormal, escalaNormal);
 	}
 	public virtual void Main() {
 	}

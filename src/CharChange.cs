@@ -15,19 +15,14 @@ public class CharChange : MonoBehaviour {
 			else {
 				selectedCharacter = 1;
 			}
-			{
-				int i = 1;
-				for (; i < 5; ++i) {
-					{
-						if (i != selectedCharacter) {
-							characterName = "C" + i;
-							GameObject.Find(characterName).renderer.enabled = false;
-						}
-						else {
-							characterName = "C" + selectedCharacter;
-							GameObject.Find(characterName).renderer.enabled = true;
-						}
-					}
+			for (int i = 1; i < 5; i++) {
+				if (i != selectedCharacter) {
+					characterName = "C" + i;
+					GameObject.Find(characterName).renderer.enabled = false;
+				}
+				else {
+					characterName = "C" + selectedCharacter;
+					GameObject.Find(characterName).renderer.enabled = true;
 				}
 			}
 		}

@@ -29,7 +29,7 @@ public class ConectorBD : MonoBehaviour {
 	}
 	public virtual void Start() {
 		Application.ExternalCall("getID");
-		calcularPuntos = ((CalcularPuntos)(contadorDePuntos.GetComponent("CalcularPuntos")));
+		calcularPuntos = (CalcularPuntos)contadorDePuntos.GetComponent("CalcularPuntos");
 		puntosFinales = calcularPuntos.puntosFinales + string.Empty;
 		monedasFinales = calcularPuntos.monedasFinales + string.Empty;
 		aciertosFinales = calcularPuntos.fichasFinales + string.Empty;
@@ -80,7 +80,7 @@ public class ConectorBD : MonoBehaviour {
 			maximoPuntaje = www.text;
 			print(www.text);
 			PropiedadesJuego.PuntajeMaximo = UnityScript.Lang.UnityBuiltins.parseInt(maximoPuntaje);
-			calcularPuntos = (CalcularPuntos)(contadorDePuntos.GetComponent("CalcularPuntos") as CalcularPuntos);
+			calcularPuntos = (CalcularPuntos)contadorDePuntos.GetComponent("CalcularPuntos");
 			calcularPuntos.ponerPuntajeMaximo();
 		}
 		else {

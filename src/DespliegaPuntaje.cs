@@ -54,15 +54,12 @@ public class DespliegaPuntaje : MonoBehaviour
 		}
 		else
 		{
-			char returnChar = "\n"[0];
-			char commaChar = ","[0];
 			// Each line becomes one row, split on commas into columns.
-			string[] dataLines = hs_get.text.Split(returnChar);
+			string[] dataLines = hs_get.text.Split('\n');
 			ArrayList buildDataPairs = new ArrayList();
-			int i = 0;
-			for (string[] data = dataLines; i < data.Length; i++)
+			for (int i = 0; i < dataLines.Length; i++)
 			{
-				string[] dataPair = data[i].Split(commaChar);
+				string[] dataPair = dataLines[i].Split(',');
 				buildDataPairs.Add(dataPair);
 			}
 			dataPairs = buildDataPairs.ToArray();
@@ -86,9 +83,8 @@ public class DespliegaPuntaje : MonoBehaviour
 		object[] pairs = (object[])dataPairs;
 		// Skips the last split piece, so a response ending in a newline adds no empty row. Every
 		// row shown needs at least two columns.
-		for (i = 0; (int)i <= pairs.Length - 2; i = (int)i + 1)
+		for (int row = 0; row <= pairs.Length - 2; row++)
 		{
-			int row = (int)i;
 			string[] pair = (string[])pairs[row];
 			GUI.Label(new Rect(Screen.width / 2 - 200, Screen.height - (420 - c), 90f, 50f), string.Empty + (row + 1));
 			GUI.Label(new Rect(Screen.width / 2 - 170, Screen.height - (420 - c), 90f, 50f), pair[0]);

@@ -43,7 +43,7 @@ public class PreloadScene : MonoBehaviour
 	void Update ()
 	{
 		generaAdivinanza();
-		GameObject somos = GameObject.Find("Porcentaje");
+		GameObject porcentaje = GameObject.Find("Porcentaje");
 		// Once Scene1 is streamed, SceneIni is loaded rather than Scene1.
 		if (Application.CanStreamedLevelBeLoaded (Scene1)){
 		Application.LoadLevel (SceneIni);
@@ -52,7 +52,7 @@ public class PreloadScene : MonoBehaviour
 			{	
 		   // Progress from 0 to 1 is shown as a whole percent, so 0.456 shows 46%.
 		   float valor1 = Mathf.Round(Application.GetStreamProgressForLevel(Scene1)*100);
-		 somos.guiText.text ="Cargando: " + valor1 + "%";					
+		 porcentaje.guiText.text ="Cargando: " + valor1 + "%";					
 		//cargando asi hasta que nos de 100
 			if(valor1 == 50){
 		  Application.GetStreamProgressForLevel(Scene2);
@@ -65,16 +65,16 @@ public class PreloadScene : MonoBehaviour
 	/// </summary>
 	public void generaAdivinanza() {
 	contadorAviso++;
-		GameObject A = GameObject.Find("Adivinanza");
+		GameObject adivinanza = GameObject.Find("Adivinanza");
 		if(contadorAviso == 250){
 			// Integer Range excludes the max, so every row index is reachable.
 			adivinanzaNumero = Random.Range(0,arrAdivina.Length);
 			pregunta = arrAdivina[adivinanzaNumero][0];				
-			A.guiText.text=pregunta;		
+			adivinanza.guiText.text=pregunta;		
 		}	
 	     else if(contadorAviso > 500){
 			respuesta = arrAdivina[adivinanzaNumero][1];					
-			A.guiText.text=respuesta;
+			adivinanza.guiText.text=respuesta;
 			contadorAviso = 0;
 	     }	
 }

@@ -9,7 +9,7 @@ public class Projectile : MonoBehaviour
 		// The explosion is turned so its up axis follows the surface normal at the first contact.
 		ContactPoint contact = collision.contacts[0];		
 		Quaternion rotation = Quaternion.FromToRotation(Vector3.up,contact.normal);
-		GameObject go = (GameObject)Instantiate(explosion,contact.point,rotation);
+		Instantiate(explosion,contact.point,rotation);
 		AudioSource.PlayClipAtPoint(splash, transform.position);
 		Destroy(gameObject);
 	}

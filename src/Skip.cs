@@ -9,7 +9,7 @@ public class Skip : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// The button sits 180 px right of centre, in the bottom 30 px.
-		if (GUI.Button(new Rect((float)(Screen.width / 2 + 180), Screen.height - 30, 120f, 30f), "Saltar Intro >>"))
+		if (GUI.Button(new Rect(Screen.width / 2 + 180, Screen.height - 30, 120f, 30f), "Saltar Intro >>"))
 		{
 			Application.LoadLevel(myLevel);
 		}

@@ -14,10 +14,10 @@ public class explosionCubo : MonoBehaviour
 		// Orients the spawned effect so its up axis follows the surface normal at the first
 		// contact.
 		Quaternion rotation = Quaternion.FromToRotation(Vector3.up, contactPoint.normal);
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(dk, contactPoint.point, rotation);
+		UnityEngine.Object.Instantiate(dk, contactPoint.point, rotation);
 		AudioSource.PlayClipAtPoint(splash, transform.position);
 		// Any collision destroys this object.
-		UnityEngine.Object.Destroy(this.gameObject);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void OnTriggerEnter(Collider other)

@@ -27,7 +27,7 @@ public class randomBarrel : MonoBehaviour
 			{
 				// Places gridX*gridY barrels (25 by default) at random whole x and z from 5 to 24;
 				// positions may repeat.
-				Vector3 position = new Vector3((float)UnityEngine.Random.Range(5, 25), 0.5f, (float)UnityEngine.Random.Range(5, 25));
+				Vector3 position = new Vector3(UnityEngine.Random.Range(5, 25), 0.5f, UnityEngine.Random.Range(5, 25));
 				UnityEngine.Object.Instantiate(prefab1, position, Quaternion.identity);
 			}
 		}

@@ -27,7 +27,7 @@ public class randomTrees : MonoBehaviour
 			{
 				// Places gridX*gridY trees (25 by default) at random whole x and z from 5 to 14;
 				// positions may repeat.
-				Vector3 position = new Vector3((float)UnityEngine.Random.Range(5, 15), 0.5f, (float)UnityEngine.Random.Range(5, 15));
+				Vector3 position = new Vector3(UnityEngine.Random.Range(5, 15), 0.5f, UnityEngine.Random.Range(5, 15));
 				UnityEngine.Object.Instantiate(prefab, position, Quaternion.identity);
 			}
 		}
