@@ -7,7 +7,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each test starts on an empty engine, with the game's statics that the jobs count cleared.</summary>
+/// <summary>Each test starts on an empty engine, with the game's static counters and scores cleared.</summary>
 public abstract class Scene
 {
 	protected Scene()
